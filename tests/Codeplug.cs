@@ -13,6 +13,14 @@ namespace ASTRO.RadioFeatures.Utility.Tests
         public readonly RecSet RxSplit;
         public readonly RecSet TxSplit;
 
+        // RadioWide's "band used in codeplug" flags.
+        public static readonly string[] UsedInCodeplug =
+        {
+            "RadInfoFrequencyRangesVHFUsedinCodeplug_A8481", "RadInfoFrequencyRangesUHF1UsedinCodeplug_A8504",
+            "RadInfoFrequencyRangesUHF2UsedinCodeplug_A8507", "RadInfoFrequencyRanges7800MHzUsedinCodeplug_A8512",
+            "RadInfoFrequencyRanges8900MHzUsedinCodeplug_A42502", "RadInfoFrequencyRanges900MHzUsedinCodeplug_A8516"
+        };
+
         public Codeplug()
         {
             Model = Table(CommonDBConstants.VIRTUALRADIOMODEL)
@@ -37,9 +45,9 @@ namespace ASTRO.RadioFeatures.Utility.Tests
                 .Add(CommonDBConstants.RADWIDEFEATURESZONECLONEENABLE_43130, Bool(false))
                 .Add("RadWideLabtoolKeypadType_A8372", List(RadWideLabtoolKeypadType_A8372_Lov.ID_MENUKEYS.Key))
                 .Add("RadInfoFrequencyRangesAllowInvalidFrequencies_A12493", Bool(false));
-            foreach (string band in new[] { "VHF", "UHF1", "UHF2", "7800MHz", "8900MHz", "900MHz" })
+            foreach (string usedInCodeplug in UsedInCodeplug)
             {
-                RadioWide.Add(UsedInCodeplug(band), Bool(false));
+                RadioWide.Add(usedInCodeplug, Bool(false));
             }
             RxSplit = RadioWide.AddSet("RxBandSplit");
             AddSplit(RxSplit, RadWideLabtoolRxBandSplitName_A24797_Lov.ID_VHF.Key, 136m, 174m);
@@ -148,12 +156,6 @@ namespace ASTRO.RadioFeatures.Utility.Tests
             return PCIMack.IsVisible(key, Doc, Options);
         }
 
-        public static string UsedInCodeplug(string band)
-        {
-            string number = band == "VHF" ? "A8481" : band == "UHF1" ? "A8504" : band == "UHF2" ? "A8507"
-                : band == "7800MHz" ? "A8512" : band == "8900MHz" ? "A42502" : "A8516";
-            return "RadInfoFrequencyRanges" + band + "UsedinCodeplug_" + number;
-        }
 
         public static BoolField Bool(bool value)
         {
@@ -172,11 +174,11 @@ namespace ASTRO.RadioFeatures.Utility.Tests
 
         public static void AddSplit(RecSet split, string band, decimal startMHz, decimal endMHz)
         {
-            string direction = split.Name == "RxBandSplit" ? "Rx" : "Tx";
+            bool rx = split.Name == "RxBandSplit";
             split.AddRecord()
-                .Add("RadWideLabtool" + direction + "BandSplitName_" + (direction == "Rx" ? "A24797" : "A24799"), List(band))
-                .Add("RadWideLabtool" + direction + "StartFrequencySplit_" + (direction == "Rx" ? "A9032" : "A9571"), new DecimalField { Value = startMHz })
-                .Add("RadWideLabtool" + direction + "EndFrequencySplit_" + (direction == "Rx" ? "A9015" : "A9532"), new DecimalField { Value = endMHz });
+                .Add(rx ? "RadWideLabtoolRxBandSplitName_A24797" : "RadWideLabtoolTxBandSplitName_A24799", List(band))
+                .Add(rx ? "RadWideLabtoolRxStartFrequencySplit_A9032" : "RadWideLabtoolTxStartFrequencySplit_A9571", new DecimalField { Value = startMHz })
+                .Add(rx ? "RadWideLabtoolRxEndFrequencySplit_A9015" : "RadWideLabtoolTxEndFrequencySplit_A9532", new DecimalField { Value = endMHz });
         }
     }
 }

@@ -126,17 +126,17 @@ namespace ASTRO.RadioFeatures.Utility.Tests
                     { RadInfoLabtoolPrimaryBands_A23987_Lov.ID_QA00571UHFRANGE1.Key, RadInfoLabtoolSecondaryBands_A23988_Lov.ID_GA00309VHFHP.Key, null, 150000000, true, true },
                     { RadInfoLabtoolPrimaryBands_A23987_Lov.ID_QA00570VHF.Key, RadInfoLabtoolSecondaryBands_A23988_Lov.ID_QA00576UHFRANGE2.Key, null, 460000000, true, true },
                     { RadInfoLabtoolPrimaryBands_A23987_Lov.ID_QA00570VHF.Key, RadInfoLabtoolSecondaryBands_A23988_Lov.ID_QA005737800MHZ.Key, null, 860000000, true, false },
-                    { RadInfoLabtoolPrimaryBands_A23987_Lov.ID_QA00570VHF.Key, null, "UHF1", 400000000, true, true },
-                    { RadInfoLabtoolPrimaryBands_A23987_Lov.ID_QA00570VHF.Key, null, "7800MHz", 768000000, true, false },
-                    { RadInfoLabtoolPrimaryBands_A23987_Lov.ID_QA00570VHF.Key, null, "8900MHz", 899000000, false, true },
-                    { RadInfoLabtoolPrimaryBands_A23987_Lov.ID_QA00570VHF.Key, null, "900MHz", 938000000, true, false },
+                    { RadInfoLabtoolPrimaryBands_A23987_Lov.ID_QA00570VHF.Key, null, Codeplug.UsedInCodeplug[1], 400000000, true, true },
+                    { RadInfoLabtoolPrimaryBands_A23987_Lov.ID_QA00570VHF.Key, null, Codeplug.UsedInCodeplug[3], 768000000, true, false },
+                    { RadInfoLabtoolPrimaryBands_A23987_Lov.ID_QA00570VHF.Key, null, Codeplug.UsedInCodeplug[4], 899000000, false, true },
+                    { RadInfoLabtoolPrimaryBands_A23987_Lov.ID_QA00570VHF.Key, null, Codeplug.UsedInCodeplug[5], 938000000, true, false },
                 };
             }
         }
 
         [Theory]
         [MemberData(nameof(EnabledBands))]
-        public void PrimaryDualBandAndAllowedInvalidBands(string primary, string secondary, string usedBand, int frequency, bool rx, bool tx)
+        public void PrimaryDualBandAndAllowedInvalidBands(string primary, string secondary, string usedInCodeplug, int frequency, bool rx, bool tx)
         {
             codeplug.Options.Add("RadInfoLabtoolPrimaryBands_A23987", Codeplug.List(primary));
             if (secondary != null)
@@ -144,10 +144,10 @@ namespace ASTRO.RadioFeatures.Utility.Tests
                 codeplug.Options.Add("RadInfoLabtoolDualBandEnable_A23986", Codeplug.Bool(true));
                 codeplug.Options.Add("RadInfoLabtoolSecondaryBands_A23988", Codeplug.List(secondary));
             }
-            if (usedBand != null)
+            if (usedInCodeplug != null)
             {
                 codeplug.RadioWide.Add("RadInfoFrequencyRangesAllowInvalidFrequencies_A12493", Codeplug.Bool(true));
-                codeplug.RadioWide.Add(Codeplug.UsedInCodeplug(usedBand), Codeplug.Bool(true));
+                codeplug.RadioWide.Add(usedInCodeplug, Codeplug.Bool(true));
             }
             Assert.Equal(rx, UtilityMack.IsRxFrequencyBandEnabled(frequency, codeplug.Options, codeplug.RxSplit, codeplug.RadioWide));
             Assert.Equal(tx, UtilityMack.IsTxFrequencyBandEnabled(frequency, codeplug.Options, codeplug.TxSplit, codeplug.RadioWide));
@@ -158,7 +158,7 @@ namespace ASTRO.RadioFeatures.Utility.Tests
         {
             codeplug.Options.Add("RadInfoLabtoolPrimaryBands_A23987", Codeplug.List(RadInfoLabtoolPrimaryBands_A23987_Lov.ID_QA00570VHF.Key));
             codeplug.Options.Add("RadInfoLabtoolSecondaryBands_A23988", Codeplug.List(RadInfoLabtoolSecondaryBands_A23988_Lov.ID_QA00575UHFRANGE1.Key));
-            codeplug.RadioWide.Add(Codeplug.UsedInCodeplug("UHF1"), Codeplug.Bool(true));
+            codeplug.RadioWide.Add(Codeplug.UsedInCodeplug[1], Codeplug.Bool(true));
             Assert.False(UtilityMack.IsRxFrequencyBandEnabled(400000000, codeplug.Options, codeplug.RxSplit, codeplug.RadioWide));
             Assert.False(UtilityMack.IsTxFrequencyBandEnabled(400000000, codeplug.Options, codeplug.TxSplit, codeplug.RadioWide));
         }
