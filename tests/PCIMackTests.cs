@@ -26,6 +26,13 @@ namespace ASTRO.RadioFeatures.Utility.Tests
             Assert.Equal(Tuple.Create(RFResources.Emergency_Revert_Capable, true, (bool?)true, true), report[2]);
             Assert.Equal(Tuple.Create(RFResources.DVRS_Trunking_Status_ID, false, (bool?)false, false), report[17]);
             Assert.Equal(ASTRORFResources.ID_DISABLEWINDNOISEREDUCTIONLEVELFORACCESSORIES, report[31].Item1);
+
+            // A trunking emergency profile table without profiles still gives the whole report.
+            codeplug.Options.Add(CommonDBConstants.RADWIDELABTOOLEMERGENCYCALLONLYWITHHOTMICCAPABLE_A43162, Codeplug.Bool(true));
+            codeplug.Doc.Root.AddSet(CommonDBConstants.TRUNKINGEMERGENCYPROFILES);
+            report = PCIMack.EnumPCIsStatus(codeplug.Doc);
+            Assert.Equal(33, report.Length);
+            Assert.False(report[26].Item4);
         }
 
         [Fact]

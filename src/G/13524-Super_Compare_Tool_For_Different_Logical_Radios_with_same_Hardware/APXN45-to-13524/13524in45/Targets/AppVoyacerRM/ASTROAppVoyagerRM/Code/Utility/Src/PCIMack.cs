@@ -428,7 +428,7 @@ namespace ASTRO.RadioFeatures.Utility
             var trunkingEmergencyProRs = doc.Root.GetRecSetOfTopLevel(CommonDBConstants.TRUNKINGEMERGENCYPROFILES);
             bool isChecked = (record.GetField(CommonDBConstants.RADWIDELABTOOLEMERGENCYCALLONLYWITHHOTMICCAPABLE_A43162) as IBoolField).Value;
 
-            if (trunkingEmergencyProRs != null)
+            if (trunkingEmergencyProRs != null && trunkingEmergencyProRs.TotalNum > 0)
             {
                 var emergencyModeComb = trunkingEmergencyProRs[0].GetField(CommonDBConstants.TRKEMERPROEMERGENCYAUTOTRANSMITMODE_A22567)
                     as IListField;
