@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -832,8 +831,7 @@ namespace ASTRO.RadioFeatures.Utility
             if (PCIRegister.ContainsKey(pciFieldUITag) &&
                 PCIRegister[pciFieldUITag].Used != null)
             {
-                bool isUsed = PCIRegister[pciFieldUITag].Used(doc, recVirtualOption);
-                return isUsed;
+                return PCIRegister[pciFieldUITag].Used(doc, recVirtualOption);
             }
 
             return null;

@@ -14,7 +14,6 @@ namespace ASTRO.RadioFeatures.Utility
         #region Field
         private static Dictionary<ProductModelId, string> IdModelDictionary =
             new Dictionary<ProductModelId, string>();
-        private const int multiplier = 1_000_000;
         #endregion Field
 
         #region Method
@@ -398,14 +397,14 @@ namespace ASTRO.RadioFeatures.Utility
                 if ((listRadWideLabtoolTxBandSplitName.Value == RadWideLabtoolTxBandSplitName_A24799_Lov.ID_P_700M_2.Key) &&
                     (inputTxFrequency > (int)(decimalRadWideLabtoolTxStartFrequencySplit.Value * FREQUENCY_MULTIPLIER)) &&
                     (inputTxFrequency < (int)(decimalRadWideLabtoolTxEndFrequencySplit.Value * FREQUENCY_MULTIPLIER)) &&
-                    (inputTxFrequency == (inputRxFrequency + 30 * multiplier)))
+                    (inputTxFrequency == (inputRxFrequency + 30 * FREQUENCY_MULTIPLIER)))
                 {
                     return true;
                 }
                 if ((listRadWideLabtoolTxBandSplitName.Value == RadWideLabtoolTxBandSplitName_A24799_Lov.ID_P_800M_1.Key)
                     && inputTxFrequency >= (int)(decimalRadWideLabtoolTxStartFrequencySplit.Value * FREQUENCY_MULTIPLIER)
                     && inputTxFrequency < (int)(decimalRadWideLabtoolTxEndFrequencySplit.Value * FREQUENCY_MULTIPLIER)
-                    && inputTxFrequency == (inputRxFrequency - 45 * multiplier))
+                    && inputTxFrequency == (inputRxFrequency - 45 * FREQUENCY_MULTIPLIER))
                 {
                     return true;
                 }
@@ -413,7 +412,7 @@ namespace ASTRO.RadioFeatures.Utility
                     && inputTxFrequency > (int)(decimalRadWideLabtoolTxStartFrequencySplit.Value
                     * FREQUENCY_MULTIPLIER)
                     && inputTxFrequency < (int)(decimalRadWideLabtoolTxEndFrequencySplit.Value
-                    * FREQUENCY_MULTIPLIER) && inputTxFrequency == (inputRxFrequency - 39 * multiplier))
+                    * FREQUENCY_MULTIPLIER) && inputTxFrequency == (inputRxFrequency - 39 * FREQUENCY_MULTIPLIER))
                 {
                     return true;
                 }
