@@ -21,8 +21,8 @@ namespace ASTRO.RadioFeatures.Utility
             {
                 foreach (IRecord r in cssrs)
                 {
-                    var fldMsp = r.GetField(CommonDBConstants.CNVSYSGENERALADDITIONALMDCPID_A41761) as IBoolField;
-                    if (fldMsp.Value)
+                    var additionalMDCPIDField = r.GetField(CommonDBConstants.CNVSYSGENERALADDITIONALMDCPID_A41761) as IBoolField;
+                    if (additionalMDCPIDField.Value)
                     {
                         return true;
                     }
@@ -39,10 +39,10 @@ namespace ASTRO.RadioFeatures.Utility
             {
                 foreach (IRecord r in astro25TrunkingPersonalitiesRs)
                 {
-                    var IreferIChannelRecord = r.GetField(CommonDBConstants.TRKPERGENERALREVERTCHANNEL_A41917) as IRefField;
-                    if (IreferIChannelRecord != null &&
-                        IreferIChannelRecord.Applicable &&
-                        IreferIChannelRecord.SelRecord != null)
+                    var revertChannelField = r.GetField(CommonDBConstants.TRKPERGENERALREVERTCHANNEL_A41917) as IRefField;
+                    if (revertChannelField != null &&
+                        revertChannelField.Applicable &&
+                        revertChannelField.SelRecord != null)
                     {
                         return true;
                     }
@@ -54,10 +54,10 @@ namespace ASTRO.RadioFeatures.Utility
             {
                 foreach (IRecord r in commonType2TrunkingPersonalitiesRs)
                 {
-                    var IreferIChannelRecord = r.GetField(CommonDBConstants.TRKPERGENERALREVERTCHANNEL_A41917) as IRefField;
-                    if (IreferIChannelRecord != null &&
-                        IreferIChannelRecord.Applicable &&
-                        IreferIChannelRecord.SelRecord != null)
+                    var revertChannelField = r.GetField(CommonDBConstants.TRKPERGENERALREVERTCHANNEL_A41917) as IRefField;
+                    if (revertChannelField != null &&
+                        revertChannelField.Applicable &&
+                        revertChannelField.SelRecord != null)
                     {
                         return true;
                     }
@@ -69,11 +69,11 @@ namespace ASTRO.RadioFeatures.Utility
             {
                 foreach (IRecord r in conventionalPersonalitiesRs)
                 {
-                    var IreferIChannelRecord = r.GetField(CommonDBConstants.CNVPERSIGNALINGREVERTCHANNEL_A13267) as IRefField;
-                    if (IreferIChannelRecord != null &&
-                        IreferIChannelRecord.Applicable &&
-                        IreferIChannelRecord.SelRecord != null &&
-                       (IreferIChannelRecord.SelRecord.GetField(CommonDBConstants.ZNCHANCFGCHANNELSCHANNELTYPE_A22241) as IListField).Value
+                    var revertChannelField = r.GetField(CommonDBConstants.CNVPERSIGNALINGREVERTCHANNEL_A13267) as IRefField;
+                    if (revertChannelField != null &&
+                        revertChannelField.Applicable &&
+                        revertChannelField.SelRecord != null &&
+                       (revertChannelField.SelRecord.GetField(CommonDBConstants.ZNCHANCFGCHANNELSCHANNELTYPE_A22241) as IListField).Value
                        == ZnChanCfgChannelsChannelType_A22241_Lov.ID_TRK.Key)
                     {
                         return true;
@@ -110,17 +110,17 @@ namespace ASTRO.RadioFeatures.Utility
 
         private static bool IsManDownPerCfgCapUsed(IBLDocument doc, IRecord record)
         {
-            var radioWideRs = (doc.Root.GetRecSetOfTopLevel(CommonDBConstants.EMERGENCYWIDE));
-            if (radioWideRs == null || radioWideRs.TotalNum == 0)
+            var emergencyWideRs = (doc.Root.GetRecSetOfTopLevel(CommonDBConstants.EMERGENCYWIDE));
+            if (emergencyWideRs == null || emergencyWideRs.TotalNum == 0)
             {
                 return false;
             }
-            IListField MDCFg = radioWideRs[0].GetField(CommonDBConstants.MANDOWNCONFIGURABILITYGRANULARITYLEVEL_42057)
+            IListField granularityLevel = emergencyWideRs[0].GetField(CommonDBConstants.MANDOWNCONFIGURABILITYGRANULARITYLEVEL_42057)
                 as IListField;
-            IListField MDGranulity = radioWideRs[0].GetField(CommonDBConstants.EMERWIDEMANDOWNTRIGGER_A40001)
+            IListField manDownTrigger = emergencyWideRs[0].GetField(CommonDBConstants.EMERWIDEMANDOWNTRIGGER_A40001)
                 as IListField;
-            return MDCFg.Value == ManDownConfigurabilityGranularityLevel_42057_Lov.ID_PEREMERGENCYPROFILE.Key &&
-                   MDGranulity.Value != EmerWideManDownTrigger_A40001_Lov.ID_DISABLED.Key;
+            return granularityLevel.Value == ManDownConfigurabilityGranularityLevel_42057_Lov.ID_PEREMERGENCYPROFILE.Key &&
+                   manDownTrigger.Value != EmerWideManDownTrigger_A40001_Lov.ID_DISABLED.Key;
         }
 
         private static bool IsManDownPerCfgCapVisible(IBLDocument doc, IRecord record)
@@ -130,17 +130,17 @@ namespace ASTRO.RadioFeatures.Utility
 
         private static bool IsToneEmerCfgCapUsed(IBLDocument doc, IRecord record)
         {
-            var radioWideRs = (doc.Root.GetRecSetOfTopLevel(CommonDBConstants.EMERGENCYWIDE));
-            if (radioWideRs != null && radioWideRs.TotalNum > 0)
+            var emergencyWideRs = (doc.Root.GetRecSetOfTopLevel(CommonDBConstants.EMERGENCYWIDE));
+            if (emergencyWideRs != null && emergencyWideRs.TotalNum > 0)
             {
-                IListField TriggedlistComb = radioWideRs[0].GetField(CommonDBConstants.EMERWIDEMANDOWNTRIGGER_A40001)
+                IListField manDownTrigger = emergencyWideRs[0].GetField(CommonDBConstants.EMERWIDEMANDOWNTRIGGER_A40001)
                     as IListField;
-                IListField MDCFg = radioWideRs[0].GetField(CommonDBConstants.MANDOWNCONFIGURABILITYGRANULARITYLEVEL_42057)
+                IListField granularityLevel = emergencyWideRs[0].GetField(CommonDBConstants.MANDOWNCONFIGURABILITYGRANULARITYLEVEL_42057)
                 as IListField;
-                IBoolField TriggedbyManDown = radioWideRs[0].GetField(CommonDBConstants.TRIGGEDBYMANDOWN_42135)
+                IBoolField TriggedbyManDown = emergencyWideRs[0].GetField(CommonDBConstants.TRIGGEDBYMANDOWN_42135)
                     as IBoolField;
-                return MDCFg.Value == ManDownConfigurabilityGranularityLevel_42057_Lov.ID_PEREMERGENCYPROFILE.Key &&
-                       TriggedlistComb.Value != EmerWideManDownTrigger_A40001_Lov.ID_DISABLED.Key &&
+                return granularityLevel.Value == ManDownConfigurabilityGranularityLevel_42057_Lov.ID_PEREMERGENCYPROFILE.Key &&
+                       manDownTrigger.Value != EmerWideManDownTrigger_A40001_Lov.ID_DISABLED.Key &&
                        TriggedbyManDown.Value;
             }
             return false;
@@ -148,10 +148,10 @@ namespace ASTRO.RadioFeatures.Utility
 
         private static bool DisableEmergencyCallIndicationsExcised(IBLDocument doc, IRecord record)
         {
-            var radRs = doc.Root.GetRecSetOfTopLevel(CommonDBConstants.EMERGENCYWIDE);
-            if (radRs != null && radRs.TotalNum > 0 && 
-                (radRs[0].GetField(CommonDBConstants.EMERWIDEGENERALSUPPRESSEMERGENCYCALL_A42142) as IBoolField).Value &&
-                 (radRs[0].GetField(CommonDBConstants.EMERWIDEGENERALSILENTALARM_A9130) as IBoolField).Value)
+            var emergencyWideRs = doc.Root.GetRecSetOfTopLevel(CommonDBConstants.EMERGENCYWIDE);
+            if (emergencyWideRs != null && emergencyWideRs.TotalNum > 0 && 
+                (emergencyWideRs[0].GetField(CommonDBConstants.EMERWIDEGENERALSUPPRESSEMERGENCYCALL_A42142) as IBoolField).Value &&
+                 (emergencyWideRs[0].GetField(CommonDBConstants.EMERWIDEGENERALSILENTALARM_A9130) as IBoolField).Value)
             {
                 return true;
             }
@@ -280,9 +280,9 @@ namespace ASTRO.RadioFeatures.Utility
 
             if (conventionalSystemRs != null)
             {
-                foreach (var recRec in conventionalSystemRs)
+                foreach (var systemRecord in conventionalSystemRs)
                 {
-                    var paSelectionRecord = recRec.GetField(CommonDBConstants.CNVSYSFEATURESPASELECTION_A42880) as IRefField;
+                    var paSelectionRecord = systemRecord.GetField(CommonDBConstants.CNVSYSFEATURESPASELECTION_A42880) as IRefField;
                     if (paSelectionRecord.Value.IsUnqiueRecordIdentifier())
                     {
                         return true;
@@ -291,9 +291,9 @@ namespace ASTRO.RadioFeatures.Utility
             }
             if (astroSystemRs != null)
             {
-                foreach (var recRec in astroSystemRs)
+                foreach (var systemRecord in astroSystemRs)
                 {
-                    var paSelectionRecord = recRec.GetField(CommonDBConstants.TRKSYSFEATURESPASELECTION_A42882) as IRefField;
+                    var paSelectionRecord = systemRecord.GetField(CommonDBConstants.TRKSYSFEATURESPASELECTION_A42882) as IRefField;
                     if (paSelectionRecord.Value.IsUnqiueRecordIdentifier())
                     {
                         return true;

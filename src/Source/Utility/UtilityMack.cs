@@ -376,7 +376,7 @@ namespace ASTRO.RadioFeatures.Utility
         }
         #endregion IsTxFrequencyBandEnabled
 
-        #region IsTxFrquencyBandValidOn7800MHz
+        #region IsTxFrquencyBandValidOn7800And900ForAstro25
         public static bool IsTxFrquencyBandValidOn7800And900ForAstro25(int inputRxFrequency,
             int inputTxFrequency, IRecSet radTxFreqSplit)
         {
@@ -419,7 +419,7 @@ namespace ASTRO.RadioFeatures.Utility
             }
             return false;
         }
-        #endregion IsTxFrquencyBandValidOn7800MHz
+        #endregion IsTxFrquencyBandValidOn7800And900ForAstro25
 
         #region Rx_IsFrequencyBandEnabled
         public static bool IsRxFrequencyBandEnabled(int inputFrequency, IRecord recordVirtualRadio,
@@ -688,20 +688,20 @@ namespace ASTRO.RadioFeatures.Utility
             IRecSet topLevelAuxSet = ((INode)((INodePath)doc.Root).GetRecSetOfTopLevel("RadioErgonomicsWide")[0]).GetChild("AuxControlTable") as IRecSet;
             foreach (IRecord eachAuxSet in topLevelAuxSet)
             {
-                IStrField strFieldAuxAlias = ((INodePath)eachAuxSet).GetField("RadErgoWideAuxControlAbbrAuxOnAlias_A37612") as IStrField;
-                if (strFieldAuxAlias.Value.Length < 1)
+                IStrField strFieldAbbrAuxOnAlias = ((INodePath)eachAuxSet).GetField("RadErgoWideAuxControlAbbrAuxOnAlias_A37612") as IStrField;
+                if (strFieldAbbrAuxOnAlias.Value.Length < 1)
                 {
-                    strFieldAuxAlias.Value = strFieldAuxAlias.Default;
+                    strFieldAbbrAuxOnAlias.Value = strFieldAbbrAuxOnAlias.Default;
                 }
-                IStrField str_AlAuxOff = ((INodePath)eachAuxSet).GetField("RadErgoWideAuxControlAuxOffAlias_A37252") as IStrField;
-                if (str_AlAuxOff.Value.Length < 1)
+                IStrField strFieldAuxOffAlias = ((INodePath)eachAuxSet).GetField("RadErgoWideAuxControlAuxOffAlias_A37252") as IStrField;
+                if (strFieldAuxOffAlias.Value.Length < 1)
                 {
-                    str_AlAuxOff.Value = str_AlAuxOff.Default;
+                    strFieldAuxOffAlias.Value = strFieldAuxOffAlias.Default;
                 }
-                IStrField str_AlAuxOn = ((INodePath)eachAuxSet).GetField("RadErgoWideAuxControlAuxOnAlias_A37250") as IStrField;
-                if (str_AlAuxOn.Value.Length < 1)
+                IStrField strFieldAuxOnAlias = ((INodePath)eachAuxSet).GetField("RadErgoWideAuxControlAuxOnAlias_A37250") as IStrField;
+                if (strFieldAuxOnAlias.Value.Length < 1)
                 {
-                    str_AlAuxOn.Value = str_AlAuxOn.Default;
+                    strFieldAuxOnAlias.Value = strFieldAuxOnAlias.Default;
                 }
             }
         }
@@ -710,10 +710,10 @@ namespace ASTRO.RadioFeatures.Utility
         #region ConValueSetIfDataTrkIndexChanged_ConventionalIndex_Common
         public static void ConValueSetIfDataTrkIndexChanged_ConventionalIndex_Common(IRefField mobileControl_ConventionalIndex)
         {
-            IRefField convIndex_Data_O3 = ((INode)mobileControl_ConventionalIndex).GetSibling("CHO3DataButtonTrkIndex_A41420") as IRefField;
-            if (mobileControl_ConventionalIndex.Value != convIndex_Data_O3.Value)
+            IRefField trkIndex_Data_O3 = ((INode)mobileControl_ConventionalIndex).GetSibling("CHO3DataButtonTrkIndex_A41420") as IRefField;
+            if (mobileControl_ConventionalIndex.Value != trkIndex_Data_O3.Value)
             {
-                mobileControl_ConventionalIndex.Value = convIndex_Data_O3.Value;
+                mobileControl_ConventionalIndex.Value = trkIndex_Data_O3.Value;
             }
             else
             {
@@ -738,10 +738,10 @@ namespace ASTRO.RadioFeatures.Utility
         #region ConValueSetIfDataCnvIndexChanged_TrunkingIndex_Common
         public static void ConValueSetIfDataCnvIndexChanged_TrunkingIndex_Common(IRefField mobileControl_TrunkingIndex)
         {
-            IRefField trkIndex_Data_O3 = ((INode)mobileControl_TrunkingIndex).GetSibling("CHO3DataButtonConvIndex_A41419") as IRefField;
-            if (mobileControl_TrunkingIndex.Value != trkIndex_Data_O3.Value)
+            IRefField convIndex_Data_O3 = ((INode)mobileControl_TrunkingIndex).GetSibling("CHO3DataButtonConvIndex_A41419") as IRefField;
+            if (mobileControl_TrunkingIndex.Value != convIndex_Data_O3.Value)
             {
-                mobileControl_TrunkingIndex.Value = trkIndex_Data_O3.Value;
+                mobileControl_TrunkingIndex.Value = convIndex_Data_O3.Value;
             }
             else
             {
@@ -861,13 +861,13 @@ namespace ASTRO.RadioFeatures.Utility
         #region IsProductModelIdEqual
         public static bool IsProductModelIdEqual(ProductModelId productModelId, int intProductModelId)
         {
-            return productModelId == CastIntToConstStringProductModel(intProductModelId);
+            return productModelId == CastIntToProductModelId(intProductModelId);
         }
 
-        #region CastIntToConstStringProductModel
-        private static ProductModelId CastIntToConstStringProductModel(int productModelIdentifierField)
+        #region CastIntToProductModelId
+        private static ProductModelId CastIntToProductModelId(int productModelIdentifier)
         {
-            ProductModelId CastToOrion = (ProductModelId)productModelIdentifierField;
+            ProductModelId CastToOrion = (ProductModelId)productModelIdentifier;
             if (CastToOrion >= ProductModelId.O5)
             {
                 CastToOrion = ProductModelId.O5;
@@ -875,7 +875,7 @@ namespace ASTRO.RadioFeatures.Utility
 
             return CastToOrion;
         }
-        #endregion CastIntToConstStringProductModel
+        #endregion CastIntToProductModelId
         #endregion IsProductModelIdEqual
 
         #region IsWorldWidePro
@@ -890,8 +890,8 @@ namespace ASTRO.RadioFeatures.Utility
         #region ProductModelID
         public static string ProductModelID(int ProductModelId)
         {
-            ProductModelId refieldIds = CastIntToConstStringProductModel(ProductModelId);
-            return IdModelDictionary[refieldIds];
+            ProductModelId productModel = CastIntToProductModelId(ProductModelId);
+            return IdModelDictionary[productModel];
         }
         #endregion ProductModelID
 
