@@ -1033,137 +1033,137 @@ namespace ASTRO.RadioFeatures.Utility
         {
             {
                 CommonDBConstants.RADINFOFREQUENCYRANGESEXTENDEDUHFR1CAPABLE_A41443,
-                new PCIItem() { FeatureTag="QA03055", FeatureID=1, FeatureName=RFResources.Extended_UHF_R1_Capable, Availablility=new PCIAvailableExpression(Self), Used=null}
+                new PCIItem() { FeatureTag=Constants.STRING_EXTENDED_UHF_R1, FeatureID=1, FeatureName=RFResources.Extended_UHF_R1_Capable, Availablility=new PCIAvailableExpression(Self), Used=null}
             },
             {
                 CommonDBConstants.RADWIDELABTOOLULTRALOWPOWERSOLDIERMACCAPABLE_A41710,
-                new PCIItem() { FeatureTag="H553", FeatureID=2, FeatureName=RFResources.Ultra_Low_Power_Capable, Availablility=new PCIAvailableExpression(Self), Used=null}
+                new PCIItem() { FeatureTag=Constants.STRING_H553, FeatureID=2, FeatureName=RFResources.Ultra_Low_Power_Capable, Availablility=new PCIAvailableExpression(Self), Used=null}
             },
 
             {
                 CommonDBConstants.RADWIDELABTOOLEMERGENCYREVERTCAPABLE_A41918,
-                new PCIItem() { FeatureTag="EMG_RVT", FeatureID=3, FeatureName=RFResources.Emergency_Revert_Capable, Availablility=new PCIAvailableExpression(Self), Used=new PCIUsedExpression(IsMulitEmergencyRevertUsed)}
+                new PCIItem() { FeatureTag=Constants.STRING_EMG_RVT, FeatureID=3, FeatureName=RFResources.Emergency_Revert_Capable, Availablility=new PCIAvailableExpression(Self), Used=new PCIUsedExpression(IsMulitEmergencyRevertUsed)}
             },
             {
                 CommonDBConstants.RADWIDELABTOOLAUDIBLEBEACONROUTINGCAPABLE_A41974,
-                new PCIItem() { FeatureTag="EMG_BEACON_ROUTING", FeatureID=4, FeatureName=RFResources.ID_AUDIBLEEMERGENCYBEACONROUTING, Availablility=new PCIAvailableExpression(IsBeaconRoutingAvailable), Used=new PCIUsedExpression(IsBeaconRoutingUsed)}
+                new PCIItem() { FeatureTag=Constants.STRING_EMG_BEACON_ROUTING, FeatureID=4, FeatureName=RFResources.ID_AUDIBLEEMERGENCYBEACONROUTING, Availablility=new PCIAvailableExpression(IsBeaconRoutingAvailable), Used=new PCIUsedExpression(IsBeaconRoutingUsed)}
             },
             {
                 CommonDBConstants.CNVWIDELABTOOLEXPANDEDMDCID_A41790,
-                new PCIItem() { FeatureTag="SOURCE_PCI_EXPANDED_MDC_E_F", FeatureID=5, FeatureName=RFResources.Expanded_MDC_ID_Capable, Availablility=new PCIAvailableExpression(Self), Used=new PCIUsedExpression(ExpandedMDC1200Excised)}
+                new PCIItem() { FeatureTag=Constants.STRING_OPTION_PCI_EXPANDED_MDC_E_F, FeatureID=5, FeatureName=RFResources.Expanded_MDC_ID_Capable, Availablility=new PCIAvailableExpression(Self), Used=new PCIUsedExpression(ExpandedMDC1200Excised)}
             },
             {
                 CommonDBConstants.MANDOWNPERSONALITYCONFIGURABLECAPABLE_42082,
-                new PCIItem() { FeatureTag="MAN_DOWN_EMER_PRF_CFG", FeatureID=6, FeatureName=RFResources.ManDown_Emer_Prf_Cfg, Availablility=new PCIAvailableExpression(Self), Used=new PCIUsedExpression(IsManDownPerCfgCapUsed), Visibility = new PCIVisibleExpression(IsManDownPerCfgCapVisible)}
+                new PCIItem() { FeatureTag=Constants.STRING_MANDOWN_PER, FeatureID=6, FeatureName=RFResources.ManDown_Emer_Prf_Cfg, Availablility=new PCIAvailableExpression(Self), Used=new PCIUsedExpression(IsManDownPerCfgCapUsed), Visibility = new PCIVisibleExpression(IsManDownPerCfgCapVisible)}
             },
             {
                 CommonDBConstants.TONEEMERGENCYCONFIGURABLECAPABLE_42083,
-                new PCIItem() { FeatureTag="EMER_TONE_CFG", FeatureID=7, FeatureName=RFResources.Emer_Tone_Cfg, Availablility=new PCIAvailableExpression(Self), Used=new PCIUsedExpression(IsToneEmerCfgCapUsed), Visibility = new PCIVisibleExpression(IsManDownPerCfgCapVisible)}
+                new PCIItem() { FeatureTag=Constants.STRING_TONE_EMER, FeatureID=7, FeatureName=RFResources.Emer_Tone_Cfg, Availablility=new PCIAvailableExpression(Self), Used=new PCIUsedExpression(IsToneEmerCfgCapUsed), Visibility = new PCIVisibleExpression(IsManDownPerCfgCapVisible)}
             },
             {
                 CommonDBConstants.RADWIDELABTOOLSUPPRESSEMERGENCYCALLCAPABILITY_A42143,
-                new PCIItem() { FeatureTag="SOURCE_PCI_DISABLE_EMERGENCY_CALL_INDICATIONS_CAPABLE", FeatureID=8, FeatureName=RFResources.Disable_Emergency_Call_Indications_Capable, Availablility=new PCIAvailableExpression(Self), Used=new PCIUsedExpression(DisableEmergencyCallIndicationsExcised)}
+                new PCIItem() { FeatureTag=Constants.STRING_OPTION_DISABLE_EMERGENCY_CALL_INDICATIONS_CAPABLE, FeatureID=8, FeatureName=RFResources.Disable_Emergency_Call_Indications_Capable, Availablility=new PCIAvailableExpression(Self), Used=new PCIUsedExpression(DisableEmergencyCallIndicationsExcised)}
             },
             {
                 CommonDBConstants.PASSALARMFILTERCAPABLE_A42387,
-                new PCIItem() { FeatureTag="SOURCE_PCI_PASS_ALARM_FILTER_CAPABLE", FeatureID=9, FeatureName=RFResources.PASS_Alarm_Filter_Capable, Availablility=new PCIAvailableExpression(Self), Used=new PCIUsedExpression(IsPassAlarmFilterUsed)}
+                new PCIItem() { FeatureTag=Constants.STRING_OPTION_PCI_PASS_ALARM_FILTER_CAPABLE, FeatureID=9, FeatureName=RFResources.PASS_Alarm_Filter_Capable, Availablility=new PCIAvailableExpression(Self), Used=new PCIUsedExpression(IsPassAlarmFilterUsed)}
             },
             {
                 CommonDBConstants.RADWIDELABTOOLMARITIMERADIOSOFTWARE_A42191,
-                new PCIItem() { FeatureTag="GA01033", FeatureID=10, FeatureName=RFResources.ID_MARITIMERADIOSOFTWARE, Availablility=new PCIAvailableExpression(Self), Used=null}
+                new PCIItem() { FeatureTag=Constants.STRING_OPTION_MARITIME, FeatureID=10, FeatureName=RFResources.ID_MARITIMERADIOSOFTWARE, Availablility=new PCIAvailableExpression(Self), Used=null}
             },
             {
                 CommonDBConstants.RADWIDELABTOOLAPX6000P25RADIO_A42121,
-                new PCIItem() { FeatureTag="QA03701", FeatureID=11, FeatureName=RFResources.APX6000_P25_Radio, Availablility=new PCIAvailableExpression(Self), Used=null}
+                new PCIItem() { FeatureTag=Constants.STRING_6000_P25, FeatureID=11, FeatureName=RFResources.APX6000_P25_Radio, Availablility=new PCIAvailableExpression(Self), Used=null}
             },
             {
                 CommonDBConstants.RADWIDELABTOOLMFKEMERGENCYACCESS_A42216,
-                new PCIItem() { FeatureTag="BASIC_CONTROL_HEAD", FeatureID=12, FeatureName=RFResources.ID_MFKEMERGENCYACCESS, Availablility=new PCIAvailableExpression(IsMFKEmergencyAccessAvailable), Used=new PCIUsedExpression(IsMFKEmergencyAccessUsed)}
+                new PCIItem() { FeatureTag=Constants.STRING_OPTION_BASICCH, FeatureID=12, FeatureName=RFResources.ID_MFKEMERGENCYACCESS, Availablility=new PCIAvailableExpression(IsMFKEmergencyAccessAvailable), Used=new PCIUsedExpression(IsMFKEmergencyAccessUsed)}
             },
             {
                 CommonDBConstants.EMERGENCYHOTAUXMICCONFIGURABILITY_A42301,
-                new PCIItem() { FeatureTag="HOT_MIC", FeatureID=13, FeatureName=RFResources.Emergency_Hot_Aux_Mic_ID, Availablility=new PCIAvailableExpression(IsEmergencyHotMicAvailable), Used=new PCIUsedExpression(IsEmergencyHotMicUsed)}
+                new PCIItem() { FeatureTag=Constants.STRING_OPTION_HOTMIC, FeatureID=13, FeatureName=RFResources.Emergency_Hot_Aux_Mic_ID, Availablility=new PCIAvailableExpression(IsEmergencyHotMicAvailable), Used=new PCIUsedExpression(IsEmergencyHotMicUsed)}
             },
             {
                 CommonDBConstants.TPSCAPABLE_A42312,
-                new PCIItem() { FeatureTag="AUDIBLE_EMERGENCY_BEACON_FOR_MOBILE", FeatureID=14, FeatureName=RFResources.Audible_Emergency_Beacon_ID, Availablility=new PCIAvailableExpression(IsAudibleEmergencyBeaconAvailable), Used=new PCIUsedExpression(IsAudibleEmergencyBeaconUsed)}
+                new PCIItem() { FeatureTag=Constants.STRING_AUDIBLE_EMERGENCY_BEACON_FOR_MOBILE, FeatureID=14, FeatureName=RFResources.Audible_Emergency_Beacon_ID, Availablility=new PCIAvailableExpression(IsAudibleEmergencyBeaconAvailable), Used=new PCIUsedExpression(IsAudibleEmergencyBeaconUsed)}
             },
             {
                     CommonDBConstants.RADWIDELABTOOLAUDIOENHANCEMENT_A42736,
-                     new PCIItem() {FeatureTag="AUDIO_ENH", FeatureID = 15, FeatureName = RFResources.ID_AUDIOENHANCEMENT, Availablility=new PCIAvailableExpression (Self), Used =new PCIUsedExpression(IsAudioEnhacementUsed)}
+                     new PCIItem() {FeatureTag=Constants.STRING_AUDIO_ENH, FeatureID = 15, FeatureName = RFResources.ID_AUDIOENHANCEMENT, Availablility=new PCIAvailableExpression (Self), Used =new PCIUsedExpression(IsAudioEnhacementUsed)}
             },
             {
                     CommonDBConstants.RADWIDELABTOOLAPXDUALKNOBS_A42537,
-                    new PCIItem(){FeatureTag="QA04865",FeatureID=16,FeatureName = RFResources.WWP_2_Knobs_Capable, Availablility =new PCIAvailableExpression(Self),Used=null}
+                    new PCIItem(){FeatureTag=Constants.STRING_APX_2_KNOB,FeatureID=16,FeatureName = RFResources.WWP_2_Knobs_Capable, Availablility =new PCIAvailableExpression(Self),Used=null}
             },
             {
                     CommonDBConstants.RADWIDELABTOOLDYNAMICZONESCANCAPABILITY_42749,
-                    new PCIItem(){FeatureTag="STRING_PCI_DYN_ZONE_SCAN",FeatureID=17,FeatureName = RFResources.ID_DYNAMICZONESCANCAPABILITY, Availablility =new PCIAvailableExpression(IsDynamicZoneScanCapabilityAvailable),Used =new PCIUsedExpression(IsDynamicZoneScanCapabilityUsed)}
+                    new PCIItem(){FeatureTag=Constants.STRING_DYN_ZONE_SCAN,FeatureID=17,FeatureName = RFResources.ID_DYNAMICZONESCANCAPABILITY, Availablility =new PCIAvailableExpression(IsDynamicZoneScanCapabilityAvailable),Used =new PCIUsedExpression(IsDynamicZoneScanCapabilityUsed)}
             },
             {
                     CommonDBConstants.RADIOWIDEDVRSTRUNKINGSTATUSCAPABILITY_A42772,
-                    new PCIItem(){FeatureTag="STRING_PCI_DVRS_TRK_STATUS",FeatureID=18,FeatureName = RFResources.DVRS_Trunking_Status_ID, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsDVRSTrunkingStatusCapabilityUsed), Visibility =new PCIVisibleExpression(IsDVRSTrunkingStatusCapabilityVisible)}
+                    new PCIItem(){FeatureTag=Constants.STRING_DVRS_TRK_STATUS,FeatureID=18,FeatureName = RFResources.DVRS_Trunking_Status_ID, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsDVRSTrunkingStatusCapabilityUsed), Visibility =new PCIVisibleExpression(IsDVRSTrunkingStatusCapabilityVisible)}
             },
             {
                 CommonDBConstants.RADIOWIDEMOSCADACE3000CAPABILITY_A42772,
-                    new PCIItem(){FeatureTag="STRING_PCI_MOSCAD3000_ENHANCE" ,FeatureID=19,FeatureName = RFResources.ID_MOSCADACE3600CAPABLE, Availablility =new PCIAvailableExpression(IsMOSCADACE3600CapabilityAvailable),Used =new PCIUsedExpression(IsMOSCADACE3600CapabilityUsed)}
+                    new PCIItem(){FeatureTag=Constants.STRING_MOSCAD_ACE3000 ,FeatureID=19,FeatureName = RFResources.ID_MOSCADACE3600CAPABLE, Availablility =new PCIAvailableExpression(IsMOSCADACE3600CapabilityAvailable),Used =new PCIUsedExpression(IsMOSCADACE3600CapabilityUsed)}
             },
             {
                     CommonDBConstants.RADWIDELABTOOLPAALERTCAPABILITY_A42944,
-                    new PCIItem(){FeatureTag="STRING_PCI_PERSONNEL_ACCOUNTABILITY_ALERT_CAPABILITY",FeatureID=20,FeatureName = RFResources.ID_PERSONNELACCOUNTABILITYALERTCAPABLE, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsPersonnelAccountabilityAlertUsed), Visibility =new PCIVisibleExpression(IsPersonnelAccountabilityAlertVisible)}
+                    new PCIItem(){FeatureTag=Constants.STRING_PERSONNEL_ACCOUNTABILITY,FeatureID=20,FeatureName = RFResources.ID_PERSONNELACCOUNTABILITYALERTCAPABLE, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsPersonnelAccountabilityAlertUsed), Visibility =new PCIVisibleExpression(IsPersonnelAccountabilityAlertVisible)}
             },
             {
                     CommonDBConstants.RADWIDELABTOOLUSERSELECTABLEPLENHANCEMENT_43031,
-                    new PCIItem(){FeatureTag="STRING_PCI_USER_SELECTABLE_PL_ENHANCEMENT",FeatureID=21,FeatureName = RFResources.ID_USERSELECTABLEPLENHANCEMENT, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsUserSelectablePLEnhancementUsed), Visibility =new PCIVisibleExpression(IsUserSelectablePLEnhancementVisible)}
+                    new PCIItem(){FeatureTag=Constants.STRING_USER_SELECTABLE_PL_ENHANCEMENT,FeatureID=21,FeatureName = RFResources.ID_USERSELECTABLEPLENHANCEMENT, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsUserSelectablePLEnhancementUsed), Visibility =new PCIVisibleExpression(IsUserSelectablePLEnhancementVisible)}
             },
             {
                     CommonDBConstants.RADWIDELABTOOLCONSOLIDATEDACTIONENHANCEMENT_A43036,
-                    new PCIItem(){FeatureTag="STRING_PCI_CONSOLIDATED_ACTIONS_ENHANCEMENT",FeatureID=22,FeatureName = RFResources.ID_CONSOLIDATEDACTIONSENHANCEMENT, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsConsolidatedActionsEnhancementUsed), Visibility =new PCIVisibleExpression(IsConsolidatedActionsEnhancementVisible)}
+                    new PCIItem(){FeatureTag=Constants.STRING_CONSOLIDATED_ACTIONS_ENHANCEMENT,FeatureID=22,FeatureName = RFResources.ID_CONSOLIDATEDACTIONSENHANCEMENT, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsConsolidatedActionsEnhancementUsed), Visibility =new PCIVisibleExpression(IsConsolidatedActionsEnhancementVisible)}
             },
             {
                     CommonDBConstants.RADWIDELABTOOLLIMITEDISSIDVRSOPERATIONCAPABLE_43045,
-                    new PCIItem(){FeatureTag="STRING_PCI_LIMITED_ISSI_DVRS_OPERATION_CAPABLE",FeatureID=23,FeatureName = RFResources.ID_LIMITEDISSIDVRSOPERATIONCAPABLE, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsLimitedISSIDVRSOperationCapableUsed), Visibility =new PCIVisibleExpression(IsLimitedISSIDVRSOperationCapableVisible)}
+                    new PCIItem(){FeatureTag=Constants.STRING_LIMITED_ISSI_DVRS_OPERATION_CAPABLE,FeatureID=23,FeatureName = RFResources.ID_LIMITEDISSIDVRSOPERATIONCAPABLE, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsLimitedISSIDVRSOperationCapableUsed), Visibility =new PCIVisibleExpression(IsLimitedISSIDVRSOperationCapableVisible)}
             },
             {
                     CommonDBConstants.RADWIDELABTOOLACTIVEMICFORBTPTTCAPABLE_43053,
-                    new PCIItem(){FeatureTag="STRING_PCI_ACTIVE_MIC_FOR_PTT",FeatureID=24,FeatureName = RFResources.ID_ACTIVEMICFORBLUETOOTHPTTCAPABLE, Availablility =new PCIAvailableExpression(IsActiveMicForBluetoothPTTCapableAvailable),Used =new PCIUsedExpression(IsActiveMicForBluetoothPTTCapableUsed)  }
+                    new PCIItem(){FeatureTag=Constants.STRING_PCI_ACTIVE_MIC_FOR_PTT,FeatureID=24,FeatureName = RFResources.ID_ACTIVEMICFORBLUETOOTHPTTCAPABLE, Availablility =new PCIAvailableExpression(IsActiveMicForBluetoothPTTCapableAvailable),Used =new PCIUsedExpression(IsActiveMicForBluetoothPTTCapableUsed)  }
             },
             {
                     CommonDBConstants.RADWIDELABTOOLAPXSINGLETONECAPABLE_43080,
-                    new PCIItem(){FeatureTag="STRING_PCI_APX_SINGLETONE_CAPABLE",FeatureID=25,FeatureName = RFResources.ID_APXSINGLETONECAPABLE, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsAPXSingleToneCapableUsed)}
+                    new PCIItem(){FeatureTag=Constants.STRING_PCI_APX_SINGLETONE_CAPABLE,FeatureID=25,FeatureName = RFResources.ID_APXSINGLETONECAPABLE, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsAPXSingleToneCapableUsed)}
             },
             {
                     CommonDBConstants.RADWIDELABTOOLENHANCEDARS_A43084,
-                    new PCIItem(){FeatureTag="STRING_PCI_ENHANCED_ARS",FeatureID=26,FeatureName = RFResources.ID_ENHANCEDARS, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsEnhancedARSUsed), Visibility =new PCIVisibleExpression(IsEnhancedARSVisible)}
+                    new PCIItem(){FeatureTag=Constants.STRING_PCI_ENHANCED_ARS,FeatureID=26,FeatureName = RFResources.ID_ENHANCEDARS, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsEnhancedARSUsed), Visibility =new PCIVisibleExpression(IsEnhancedARSVisible)}
             },
             {
                     CommonDBConstants.RADWIDELABTOOLEMERGENCYCALLONLYWITHHOTMICCAPABLE_A43162,
-                    new PCIItem(){FeatureTag="STRING_PCI_EMERGENCY_CALL_ONLY_WITH_HOT_MIC_CAPABLE",FeatureID=27,FeatureName = ASTRORFResources.ID_EMERGENCYCALLONLYWITHHOTMICCAPABLE, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsEmergencyCallOnlywithHotMicCapableUsed), Visibility =new PCIVisibleExpression(IsEmergencyCallOnlywithHotMicCapableVisible)}
+                    new PCIItem(){FeatureTag=Constants.STRING_PCI_EMERGENCY_CALL_ONLY_WITH_HOT_MIC_CAPABLE,FeatureID=27,FeatureName = ASTRORFResources.ID_EMERGENCYCALLONLYWITHHOTMICCAPABLE, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsEmergencyCallOnlywithHotMicCapableUsed), Visibility =new PCIVisibleExpression(IsEmergencyCallOnlywithHotMicCapableVisible)}
             },
             {
                     CommonDBConstants.RADIOWIDELABTOOLZONECLONECAPABLE_43238,
-                    new PCIItem(){FeatureTag="STRING_PCI_ZONE_CLONE_CAPABLE",FeatureID=28,FeatureName = ASTRORFResources.ID_ZONECLONECAPABLE, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsZoneCloneCapableUsed), Visibility =new PCIVisibleExpression(IsZoneCloneCapableVisible)}
+                    new PCIItem(){FeatureTag=Constants.STRING_PCI_ZONE_CLONE_CAPABLE,FeatureID=28,FeatureName = ASTRORFResources.ID_ZONECLONECAPABLE, Availablility =new PCIAvailableExpression(Self),Used =new PCIUsedExpression(IsZoneCloneCapableUsed), Visibility =new PCIVisibleExpression(IsZoneCloneCapableVisible)}
             },
             {
                     CommonDBConstants.RADWIDELABTOOLDISABLEENCRYPTION_43371,
-                    new PCIItem(){FeatureTag="QA05751",FeatureID=29,FeatureName = ASTRORFResources.DISABLE_ENCRYPTION, Availablility =new PCIAvailableExpression(Self),Used =null}
+                    new PCIItem(){FeatureTag=Constants.STRING_DISABLE_ENCRYPTION,FeatureID=29,FeatureName = ASTRORFResources.DISABLE_ENCRYPTION, Availablility =new PCIAvailableExpression(Self),Used =null}
             },
             {
                     CommonDBConstants.RADIOWIDELABTOOLEMERGENCYCALLTERMINATION_43348,
-                    new PCIItem(){FeatureTag="STRING_PCI_EMERGENCY_CALL_TERMINATION",FeatureID=30,FeatureName = RFResources.ID_EMERGENCY_CALL_TERMINATION_CAPABLE, Availablility =new PCIAvailableExpression(IsEmergencyCallTerminationAvailable),Used =new PCIUsedExpression(IsEmergencyCallTerminationUsed)}
+                    new PCIItem(){FeatureTag=Constants.STRING_PCI_EMERGENCY_CALL_TERMINATION,FeatureID=30,FeatureName = RFResources.ID_EMERGENCY_CALL_TERMINATION_CAPABLE, Availablility =new PCIAvailableExpression(IsEmergencyCallTerminationAvailable),Used =new PCIUsedExpression(IsEmergencyCallTerminationUsed)}
             },
             {
                     CommonDBConstants.RADWIDELABTOOLINTELLIGENTPRIORITYSCANCAPABLE_43411,
-                    new PCIItem(){FeatureTag="STRING_PCI_INTELLIGENT_PRIORITY_SCAN_CAPABLE",FeatureID=31,FeatureName = RFResources.ID_INTELLIGENT_PRIORITY_SCAN_CAPABLE, Availablility =new PCIAvailableExpression(IsIntelligentPriorityScanCapableAvailable),Used =new PCIUsedExpression(IsIntelligentPriorityScanCapableUsed)}
+                    new PCIItem(){FeatureTag=Constants.STRING_PCI_INTELLIGENT_PRIORITY_SCAN_CAPABLE,FeatureID=31,FeatureName = RFResources.ID_INTELLIGENT_PRIORITY_SCAN_CAPABLE, Availablility =new PCIAvailableExpression(IsIntelligentPriorityScanCapableAvailable),Used =new PCIUsedExpression(IsIntelligentPriorityScanCapableUsed)}
             },
 
             {
                     CommonDBConstants.RADIOWIDELABTOOLDISABLEWINDNOISEREDUCTIONLEVELFORACCESSORIES_43548,
-                    new PCIItem(){FeatureTag="STRING_PCI_DISABLE_WIND_NOISE_REDUCTION_LEVEL_FOR_ACCESSORIES",FeatureID=32,FeatureName = ASTRORFResources.ID_DISABLEWINDNOISEREDUCTIONLEVELFORACCESSORIES,Availablility =new PCIAvailableExpression(IsDisableWindNoiseReductionLevelForAccessoriesAvailable)}
+                    new PCIItem(){FeatureTag=Constants.STRING_PCI_DISABLE_WIND_NOISE_REDUCTION_LEVEL_FOR_ACCESSORIES,FeatureID=32,FeatureName = ASTRORFResources.ID_DISABLEWINDNOISEREDUCTIONLEVELFORACCESSORIES,Availablility =new PCIAvailableExpression(IsDisableWindNoiseReductionLevelForAccessoriesAvailable)}
             },
             {
                     CommonDBConstants.RADINFOFREQUENCYRANGESEXTENDRANGE762CAPABLE_A43555,
-                    new PCIItem(){FeatureTag="QA07468",FeatureID=33,FeatureName = RFResources.ID_EXTENDED_700MHZ_RANGE_CAPABLE, Availablility =new PCIAvailableExpression(Self),Used =null}
+                    new PCIItem(){FeatureTag=Constants.STRING_PCI_EXTENDED_700MHZ_RANGE,FeatureID=33,FeatureName = RFResources.ID_EXTENDED_700MHZ_RANGE_CAPABLE, Availablility =new PCIAvailableExpression(Self),Used =null}
             }
         };
 
