@@ -8,7 +8,7 @@ namespace ASTRO.RadioFeatures.Utility.Tests
     {
         private readonly Codeplug codeplug = new Codeplug();
 
-        #region Channel steps (jobs 1, 2)
+        #region Channel steps
         [Fact]
         public void ConventionalRxFrequencyOnStep()
         {
@@ -84,9 +84,9 @@ namespace ASTRO.RadioFeatures.Utility.Tests
             Assert.False(UtilityMack.IsConTxFrequencyBandOnStep(806006250, null, codeplug.TxSplit));
             Assert.True(UtilityMack.IsConRxFrequencyBandOnStep(codeplug.RxSplit, 851012500, null));
         }
-        #endregion Channel steps (jobs 1, 2)
+        #endregion Channel steps
 
-        #region Enabled bands (jobs 3, 4)
+        #region Enabled bands
         [Fact]
         public void RxFrequencyInThePrimaryBandIsEnabled()
         {
@@ -162,9 +162,9 @@ namespace ASTRO.RadioFeatures.Utility.Tests
             Assert.False(UtilityMack.IsRxFrequencyBandEnabled(400000000, codeplug.Options, codeplug.RxSplit, codeplug.RadioWide));
             Assert.False(UtilityMack.IsTxFrequencyBandEnabled(400000000, codeplug.Options, codeplug.TxSplit, codeplug.RadioWide));
         }
-        #endregion Enabled bands (jobs 3, 4)
+        #endregion Enabled bands
 
-        #region Pairing and plain checks (jobs 5, 6, 7)
+        #region Pairing and plain checks
         [Theory]
         [InlineData(771000000, 801000000, true)]
         [InlineData(771000000, 801012500, false)]
@@ -202,6 +202,6 @@ namespace ASTRO.RadioFeatures.Utility.Tests
         {
             Assert.Equal(outside, UtilityMack.IsFreqValueValidInRxSplitTable(frequency, codeplug.RxSplit));
         }
-        #endregion Pairing and plain checks (jobs 5, 6, 7)
+        #endregion Pairing and plain checks
     }
 }

@@ -12,7 +12,7 @@ namespace ASTRO.RadioFeatures.Utility.Tests
     {
         private readonly Codeplug codeplug = new Codeplug();
 
-        #region Jobs 16 - 21
+        #region PCI status, lists and strings
         [Fact]
         public void StatusReportOfEveryPCI()
         {
@@ -117,6 +117,6 @@ namespace ASTRO.RadioFeatures.Utility.Tests
             Assert.False(PCIMack.IsDynamicZoneScanCapabilityAvailable(codeplug.Doc, codeplug.Options));
             Assert.False(codeplug.Available(flag));
         }
-        #endregion Jobs 16 - 21
+        #endregion PCI status, lists and strings
     }
 }

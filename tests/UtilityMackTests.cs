@@ -8,7 +8,7 @@ namespace ASTRO.RadioFeatures.Utility.Tests
     {
         private readonly Codeplug codeplug = new Codeplug();
 
-        #region Codeplug fields (jobs 8, 9, 10)
+        #region Codeplug fields
         [Fact]
         public void KeypadIsMenuKeys()
         {
@@ -75,9 +75,9 @@ namespace ASTRO.RadioFeatures.Utility.Tests
             UtilityMack.ConValueSetIfDataCnvIndexChanged_TrunkingIndex_Common(trunking);
             Assert.Equal(first, trunking.Value);
         }
-        #endregion Codeplug fields (jobs 8, 9, 10)
+        #endregion Codeplug fields
 
-        #region Radio model (jobs 11, 12, 13)
+        #region Radio model
         [Fact]
         public void RadioModelClassification()
         {
@@ -137,9 +137,9 @@ namespace ASTRO.RadioFeatures.Utility.Tests
             Assert.Equal(-1, UtilityMack.GetProductModelIdentifier(null));
             Assert.Equal(string.Empty, UtilityMack.GetFlashCode(null));
         }
-        #endregion Radio model (jobs 11, 12, 13)
+        #endregion Radio model
 
-        #region IP address and signalling (jobs 14, 15)
+        #region IP address and signalling
         [Theory]
         [InlineData(10, 1, 2, 3, true)]
         [InlineData(256, 1, 2, 3, false)]
@@ -179,6 +179,6 @@ namespace ASTRO.RadioFeatures.Utility.Tests
             Assert.Equal(0, UtilityMack.SetPretime(true, 50, false));
             Assert.Equal(100, UtilityMack.SetPretime(false, 51, false));
         }
-        #endregion IP address and signalling (jobs 14, 15)
+        #endregion IP address and signalling
     }
 }
